@@ -38,9 +38,8 @@ public class LoadLevelButton : MonoBehaviour{
 		}
 		// On phones only touches count; the return skips the mouse check.
 		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer) {
-			int j = 0;
 			Touch[] touches = Input.touches;
-			for(int i=touches.Length; j < i; j++) {
+			for (int j = 0; j < touches.Length; j++) {
 				// Only a touch's Began phase counts, so one held touch fires once.
 				if (GetComponent<GUITexture>().HitTest(touches[j].position) && touches[j].phase == TouchPhase.Began && this.nivelDesbloqueado) {
 					CargarNivel(this.levelToLoad.ToString());
