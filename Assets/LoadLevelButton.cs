@@ -54,8 +54,7 @@ public class LoadLevelButton : MonoBehaviour{
 
 	public virtual void CargarNivel (string levelToLoad) {
 		// Button 3 gives "level_3", the scene the loading scene then opens.
-		string str = ("level_" + levelToLoad);
-		GameManager.levelToLoad = str;
+		GameManager.levelToLoad = "level_" + levelToLoad;
 		Application.LoadLevel("loading");
 	}
 }
