@@ -8,7 +8,7 @@ public class LoadLevelButton : MonoBehaviour{
 	private GUITexture levelStars;
 
 	public void Start () {
-		this.gameManagerScript = (GameObject.FindWithTag("GameManager").GetComponent("GameManager") as GameManager);
+		this.gameManagerScript = GameObject.FindWithTag("GameManager").GetComponent<GameManager>();
 		// A level counts as open only when its state prints exactly "unlocked"; anything else
 		// shows the padlock.
 		if (this.gameManagerScript.EstadoNivel(this.levelToLoad).ToString() == "unlocked") {
@@ -25,7 +25,7 @@ public class LoadLevelButton : MonoBehaviour{
 
 	public void Update () {
 		// Lock state is re-read every frame so the picture changes as soon as a level unlocks.
-		this.gameManagerScript = (GameObject.FindWithTag("GameManager").GetComponent("GameManager") as GameManager);
+		this.gameManagerScript = GameObject.FindWithTag("GameManager").GetComponent<GameManager>();
 		if (this.gameManagerScript.EstadoNivel(this.levelToLoad).ToString() == "unlocked") {
 			this.nivelDesbloqueado = true;
 		} else{

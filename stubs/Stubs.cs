@@ -21,14 +21,14 @@ namespace UnityEngine {
 			components.Add(component);
 			return component;
 		}
-		public Component GetComponent (string typeName) => components.Find(c => c.GetType().Name == typeName);
+		public T GetComponent<T> () where T : Component => components.Find(c => c is T) as T;
 		public void SendMessage (string method) => components.ForEach(c => c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(c, null));
 	}
 
 	public class Component {
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
-		public T GetComponent<T> () where T : Component => gameObject.components.Find(c => c is T) as T;
+		public T GetComponent<T> () where T : Component => gameObject.GetComponent<T>();
 	}
 
 	public class MonoBehaviour : Component {
